@@ -70,8 +70,7 @@ public class map : MonoBehaviour
 				money = PlayerPrefs.GetInt ("money");
 				mapa = PlayerPrefs.GetInt ("map");
 				labely [0].GetComponent<UILabel> ().text = "Money: " + PlayerPrefs.GetInt ("money").ToString () + "$";
-				// -1 is SleepTimeout.NeverSleep, keeping the screen on.
-				Screen.sleepTimeout = -1;
+				Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 				// Each unlocked level i + 1 gets an orange background, so map 2 colours backg[0]
 				// and backg[1]; backg needs at least map entries.

@@ -209,6 +209,17 @@ public static class Screen
 }
 
 /// <summary>
+/// Screen sleep timeouts.
+/// </summary>
+public static class SleepTimeout
+{
+	/// <summary>
+	/// The screen never dims.
+	/// </summary>
+	public const int NeverSleep = -1;
+}
+
+/// <summary>
 /// The running game.
 /// </summary>
 public static class Application
