@@ -16,7 +16,7 @@ public static class Example
 		map screen = new GameObject ().AddComponent<map> ();
 		screen.labely = new GameObject[] { Holding<UILabel> (), Holding<UILabel> () };
 		screen.backg = new UISprite[4];
-		for (int i = 0; i < 4; i++) {
+		for (int i = 0; i < screen.backg.Length; i++) {
 			screen.backg [i] = new GameObject ().AddComponent<UISprite> ();
 			screen.backg [i].spriteName = "grey";
 		}
