@@ -63,7 +63,7 @@ public class MapTests
 	}
 
 	/// <summary>
-	/// Job 1.
+	/// Opening the screen.
 	/// </summary>
 	[Fact]
 	public void OpeningShowsMoneyAndUnlockedLevels ()
@@ -76,7 +76,7 @@ public class MapTests
 	}
 
 	/// <summary>
-	/// Job 2.
+	/// Playing level 1.
 	/// </summary>
 	[Fact]
 	public void LevelOneLoadsASecondAfterAnAd ()
@@ -87,7 +87,7 @@ public class MapTests
 	}
 
 	/// <summary>
-	/// Job 3, with just enough levels unlocked.
+	/// An unlocked level, with just enough levels unlocked.
 	/// </summary>
 	[Theory]
 	[InlineData (2)]
@@ -104,7 +104,7 @@ public class MapTests
 	}
 
 	/// <summary>
-	/// Job 4, with just the price.
+	/// Buying the next level with just the price.
 	/// </summary>
 	[Theory]
 	[InlineData (2)]
@@ -122,7 +122,7 @@ public class MapTests
 	}
 
 	/// <summary>
-	/// Job 5, without the money or out of order: the hint stays 3 s after the last tap.
+	/// A locked level, without the money or out of order: the hint stays 3 s after the last tap.
 	/// </summary>
 	[Theory]
 	[InlineData (9999, 1)]
@@ -144,7 +144,7 @@ public class MapTests
 	}
 
 	/// <summary>
-	/// Job 6, with "ad" wrapping from 2 to 0.
+	/// The ads, with "ad" wrapping from 2 to 0.
 	/// </summary>
 	[Fact]
 	public void AdsRotateThroughTheThreeNetworks ()
@@ -158,7 +158,7 @@ public class MapTests
 	}
 
 	/// <summary>
-	/// Jobs 7, 8 and 9.
+	/// The leaderboards, shop and back buttons.
 	/// </summary>
 	[Theory]
 	[InlineData ("leaderBoards", 0f, "CustomLeaderborUIExample")]
